@@ -53,6 +53,7 @@ namespace AKT3.Classes
             thousandsDeclined.Add(1000, "tysięcznego");
             thousandsDeclined.Add(2000, "dwutysięcznego");
             thousandsDeclined.Add(3000, "trzytysięcznego");
+            thousandsDeclined.Add(4000, "czterotysięcznego");
             // digits
             digits.Add(0, "zero");
             digits.Add(1, "jeden");
@@ -161,7 +162,7 @@ namespace AKT3.Classes
         /// <returns>Declined date (string)</returns>
         public static String dateInWords(DateTime date)
         {
-            // The year range is limited by the tables. thousandsDeclined only has 1000 to 3000,
+            // The year range is limited by the tables. thousandsDeclined only has 1000 to 4000,
             // and digits only goes up to 4 thousand in year words.
             if(date.Year > 4999 || date.Year <= 0)
             {
@@ -454,7 +455,7 @@ namespace AKT3.Classes
                 return null;
             }
 
-            if (number > 1000000000000000.00)
+            if (number >= 1000000000000000.00)
             {
                 return null;
             }
@@ -900,9 +901,9 @@ namespace AKT3.Classes
                 result = new StringBuilder(removeBeforeLast(result.ToString()));
             }
 
-            // The pieces are joined with spaces on both sides, which leaves doubled and trailing
-            // spaces. One pass of Replace reduces each run of two to one.
-            return result.ToString().Replace("  ", " ").Trim();
+            // The pieces are joined with spaces on both sides, which leaves runs of spaces and
+            // trailing spaces. Every run is reduced to one space.
+            return System.Text.RegularExpressions.Regex.Replace(result.ToString(), " {2,}", " ").Trim();
         }
     }
 }
