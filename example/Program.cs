@@ -33,14 +33,9 @@ wstaw.ExecuteNonQuery();
 long idRodzaju = Id("SELECT LAST_INSERT_ID() AS id");
 // Links the kind, as the superior one, to the act with id 1.
 BazaDanych.Wykonaj(new Rodzaj(idRodzaju, 5, "Umowa sprzedaży", StatusRodzaju.Typ.SPECJALNY, true).Save(1));
-MySQLCommand wybierz = new MySQLCommand("SELECT r.*, p.czy_nadrzedny FROM rodzaj r JOIN Powiazanie_czynnosc_rodzaj p"
-    + " ON p.id_rodzaju = r.id_rodzaju WHERE p.id_rodzaju = @id", BazaDanych.Polaczenie);
-wybierz.AddParameter("@id", idRodzaju);
-using (MySQLDataReader reader = wybierz.ExecuteReader())
-{
-    reader.Read();
+using (MySQLDataReader reader = BazaDanych.Czytaj("SELECT r.*, p.czy_nadrzedny FROM rodzaj r JOIN Powiazanie_czynnosc_rodzaj p"
+    + " ON p.id_rodzaju = r.id_rodzaju WHERE p.id_rodzaju = @id", idRodzaju))
     Console.WriteLine(Rodzaj.Create(reader).ToString(true));
-}
 
 static long Id(string sql)
 {

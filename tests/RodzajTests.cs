@@ -10,13 +10,8 @@ public class RodzajTests
 {
     private static Rodzaj Czytaj(string sql, long id)
     {
-        MySQLCommand polecenie = new MySQLCommand(sql, BazaDanych.Polaczenie);
-        polecenie.AddParameter("@id", id);
-        using (MySQLDataReader reader = polecenie.ExecuteReader())
-        {
-            Assert.True(reader.Read());
+        using (MySQLDataReader reader = BazaDanych.Czytaj(sql, id))
             return Rodzaj.Create(reader);
-        }
     }
 
     [Fact]

@@ -33,6 +33,22 @@ namespace AKT3.DataBase
             polaczenie.Open();
         }
         /// <summary>
+        /// Wykonuje zapytanie z parametrem @id i ustawia reader na pierwszym wierszu wyniku
+        /// </summary>
+        /// <param name="sql">Zapytanie SELECT z parametrem @id</param>
+        /// <param name="id">Wartość parametru @id</param>
+        /// <returns>Zwraca reader ustawiony na wierszu; rzuca wyjątek, gdy wiersza nie ma</returns>
+        public static MySQLDataReader Czytaj(string sql, long id)
+        {
+            MySQLCommand polecenie = new MySQLCommand(sql, polaczenie);
+            polecenie.AddParameter("@id", id);
+            MySQLDataReader reader = polecenie.ExecuteReader();
+            if (reader.Read())
+                return reader;
+            reader.Dispose();
+            throw new Exception("BazaDanych: Nie znaleziono wiersza o id " + id.ToString());
+        }
+        /// <summary>
         /// Wykonuje zapytania zestawu, w kolejności ich dodania, na otwartym połączeniu
         /// </summary>
         /// <param name="queries">Zestaw zapytań</param>

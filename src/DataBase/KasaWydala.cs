@@ -68,13 +68,8 @@ namespace AKT3.Classes.DataBase
         /// <returns>Zwraca prawidłowo utworzoną klasę</returns>
         public static KasaWydala Create(long id)
         {
-            MySQLCommand polecenie = new MySQLCommand("SELECT id_dowodu, id_klienta FROM kasa_wydala WHERE id_dowodu = @id", BazaDanych.Polaczenie);
-            polecenie.AddParameter("@id", id);
-            using (MySQLDataReader reader = polecenie.ExecuteReader())
-            {
-                if (!reader.Read()) throw new Exception("KasaWydala: Nie znaleziono dowodu o id " + id.ToString());
+            using (MySQLDataReader reader = BazaDanych.Czytaj("SELECT id_dowodu, id_klienta FROM kasa_wydala WHERE id_dowodu = @id", id))
                 return new KasaWydala(Convert.ToInt64(reader["id_dowodu"].ToString()), Convert.ToInt64(reader["id_klienta"].ToString()));
-            }
         }
         #endregion
     }

@@ -63,13 +63,8 @@ namespace AKT3.Classes.DataBase
         /// <returns>Zwraca prawidłowo utworzoną klasę</returns>
         public static KlientKasa Create(long id)
         {
-            MySQLCommand polecenie = new MySQLCommand("SELECT id_klienta FROM klient_kasa WHERE id_klienta = @id", BazaDanych.Polaczenie);
-            polecenie.AddParameter("@id", id);
-            using (MySQLDataReader reader = polecenie.ExecuteReader())
-            {
-                if (!reader.Read()) throw new Exception("KlientKasa: Nie znaleziono klienta o id " + id.ToString());
+            using (MySQLDataReader reader = BazaDanych.Czytaj("SELECT id_klienta FROM klient_kasa WHERE id_klienta = @id", id))
                 return new KlientKasa(Convert.ToInt64(reader["id_klienta"].ToString()));
-            }
         }
         #endregion
     }
