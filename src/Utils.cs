@@ -496,7 +496,7 @@ namespace AKT3.Classes
             bool evenZloty = true;
 
             // Only the five integer triplets count here. A value below one, such as 0.5, still
-            // counts as even złoty and gets "zero złotych" in front.
+            // counts as even złoty and gets "zero złotych", or "zero" in the plain form, in front.
             for (int i = 0; i < ((triplets.Length) - 1); i++)
             {
                 if (triplets[i][0] > 0 || triplets[i][1] > 0 || triplets[i][2] > 0)
@@ -510,6 +510,10 @@ namespace AKT3.Classes
                 if (currency)
                 {
                     result.Append("zero złotych ");
+                }
+                else
+                {
+                    result.Append("zero ");
                 }
             }
 

@@ -44,7 +44,13 @@ public class RodzajTests
 
         Assert.True(a.Equals(b));
         Assert.False(new Rodzaj().Equals(new Rodzaj()));
-        Assert.Throws<Exception>(() => a.Equals("Umowa"));
+        Assert.False(a.Equals("Umowa"));
+        Assert.False(a.Equals(null));
+        Rodzaj nowy = new Rodzaj(), brak = null;
+        Assert.Contains(nowy, new System.Collections.Generic.List<Rodzaj> { nowy });
+        Assert.True(brak == null);
+        Assert.False(brak != null);
+        Assert.True(a != null);
 
         Rodzaj[] rodzaje = { a, c };
         Array.Sort(rodzaje);

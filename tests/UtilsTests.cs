@@ -18,6 +18,7 @@ public class UtilsTests
         Assert.Equal("jeden milion dwieście trzydzieści cztery tysiące pięćset sześćdziesiąt siedem złotych i osiemdziesiąt dziewięć groszy",
             Utils.numberInWords(1234567.89, true));
         Assert.Equal("trzy i dwadzieścia jeden setnych", Utils.numberInWords(3.21, false));
+        Assert.Equal("zero i pięć dziesiątych", Utils.numberInWords(0.5, false));
         Assert.Null(Utils.numberInWords(-1, true));
         Assert.Null(Utils.numberInWords(1000000000000000, true));
     }

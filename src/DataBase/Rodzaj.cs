@@ -115,18 +115,20 @@ namespace AKT3.Classes.DataBase
 
         /// <summary>
         /// Sprawdza czy dwa obiekty s¹ sobie równe. Obiekt równy to obiekt posiadaj¹cy takie samo id oraz wiêksze od zera
+        /// lub ten sam obiekt
         /// </summary>
         /// <param name="obj">Klasa typu Rodzaj</param>
         /// <returns>Zwraca wartoœæ true, gdy obiekty s¹ równe, w przeciwnym przypadku false</returns>
         public override bool Equals(object obj)
         {
-            if (obj == null) throw new Exception("Rodzaj: Nie zainicjowana zmienna 'obj'");
-            if (!(obj is Rodzaj)) throw new Exception("Rodzaj: Zmienna 'obj' nie jest typu 'Rodzaj'");
+            if (obj == null) return false;
+            if (!(obj is Rodzaj)) return false;
+            if (Object.ReferenceEquals(this, obj)) return true;
 
             Rodzaj r = (Rodzaj)obj;
 
-            // A kind with id 0 is never equal to anything, not even to itself. Unsaved objects
-            // therefore never match one another.
+            // A kind with id 0 is equal only to itself. Unsaved objects therefore never match
+            // one another.
             if ((this.id == r.id) && this.id != 0) return true;
             else return false;
         }
@@ -147,10 +149,11 @@ namespace AKT3.Classes.DataBase
         /// <param name="a">Zmienna Rodzaj dla której wykonywany jest operator</param>
         /// <param name="b">Zmienna Rodzaj z któr¹ porównywany jest parametr 'a'</param>
         /// <returns>Zwraca true gdy wartoœci obiektów s¹ nastêpuj¹ce: a.id == b.id != 0</returns>
+        /// <remarks>Dwie wartości null są równe</remarks>
         public static bool operator ==(Rodzaj a, Rodzaj b)
         {
-            // A null operand makes Equals throw, and the catch turns that into false. So a == null
-            // is false even when a is null, and a != null is true in that case.
+            // Two nulls are equal, and null is not equal to a kind.
+            if ((object)a == null || (object)b == null) return (object)a == (object)b;
             try
             {
                 return a.Equals(b);
