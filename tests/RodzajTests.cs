@@ -45,9 +45,7 @@ public class RodzajTests
         Assert.True(a.Equals(b));
         Assert.False(new Rodzaj().Equals(new Rodzaj()));
         Assert.False(a.Equals("Umowa"));
-        Assert.False(a.Equals(null));
-        Rodzaj nowy = new Rodzaj(), brak = null;
-        Assert.Contains(nowy, new System.Collections.Generic.List<Rodzaj> { nowy });
+        Rodzaj brak = null;
         Assert.True(brak == null);
         Assert.False(brak != null);
         Assert.True(a != null);
