@@ -152,13 +152,9 @@ namespace AKT3.Classes.DataBase
         /// <remarks>Dwie wartości null są równe</remarks>
         public static bool operator ==(Rodzaj a, Rodzaj b)
         {
-            // Two nulls are equal, and null is not equal to a kind.
-            if ((object)a == null || (object)b == null) return (object)a == (object)b;
-            try
-            {
-                return a.Equals(b);
-            }
-            catch { return false; }
+            // Two nulls are equal. Equals answers false for a null 'b'.
+            if ((object)a == null) return (object)b == null;
+            return a.Equals(b);
         }
         /// <summary>
         /// Przeci¹¿ony operator '!='
