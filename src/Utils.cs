@@ -474,7 +474,7 @@ namespace AKT3.Classes
                                 new int[]{0,0,0},
                                 new int[]{0,0,0}};
 
-            decimal incrementation = new decimal(1000000000000);
+            decimal divisor = new decimal(1000000000000);
 
             // Each pass peels off one triplet, starting at 10^12 and ending at 10^-3. For 1234.56
             // the passes give triplets[3] = {0,0,1}, triplets[4] = {2,3,4} and triplets[5] =
@@ -483,16 +483,16 @@ namespace AKT3.Classes
             {
                 // A triplet that is zero is skipped and keeps its {0,0,0}, so the divisor still
                 // has to shrink on every pass.
-                if ((int)(input / (incrementation)) > 0)
+                if ((int)(input / divisor) > 0)
                 {
-                    processNumber(triplets[index], (int)(input / incrementation));
-                    input = decimal.Remainder(input, incrementation);
+                    processNumber(triplets[index], (int)(input / divisor));
+                    input = decimal.Remainder(input, divisor);
                 }
 
-                incrementation = incrementation / 1000;
+                divisor = divisor / 1000;
             }
 
-            bool THOUSANDS = false;
+            bool hasFraction = false;
             bool evenZloty = true;
 
             // Only the five integer triplets count here. A value below one, such as 0.5, still
@@ -517,11 +517,11 @@ namespace AKT3.Classes
                 }
             }
 
-            // THOUSANDS means there is a fraction. It picks between writing the last triplet after
+            // hasFraction picks between writing the last triplet after
             // " i " and adding " i zero groszy" at the end.
             if(triplets[5][0] > 0 || triplets[5][1] > 0 || triplets[5][2] > 0)
             {
-                THOUSANDS = true;
+                hasFraction = true;
             }
 
             for (int index = 0; index < 6; index++)
@@ -534,7 +534,7 @@ namespace AKT3.Classes
                 // Groszy come from the p and d digits taken together as a two-digit number.
                 if (index == 5)
                 {
-                    if (THOUSANDS)
+                    if (hasFraction)
                     {
                         result.Append(" i ");
                         // Only thousandths are set here, as in 0.005. The grades[6] row chooses
@@ -890,7 +890,7 @@ namespace AKT3.Classes
             }
 
             // no fraction - finish output with zero groszy
-            if (!THOUSANDS)
+            if (!hasFraction)
             {
                 if (currency)
                 {
