@@ -36,7 +36,7 @@ namespace AKT3.Classes
              * Gradations: every row holds the word for a single one,
              * the word for 2-4 of them and the word for all others.
              */
-            String[][] gradations = { new String[] { "bilion", "biliony", "bilionów" },
+            grades = new String[][] { new String[] { "bilion", "biliony", "bilionów" },
                                       new String[] { "miliard", "miliardy", "miliardów" },
                                       new String[] { "milion", "miliony", "milionów" },
                                       new String[] { "tysiąc", "tysiące", "tysięcy" },
@@ -44,7 +44,6 @@ namespace AKT3.Classes
                                       new String[] { "setna", "setne", "setnych" },
                                       new String[] { "tysięczna", "tysięczne", "tysięcznych" }
                                     };
-            grades = gradations;
             // thousands
             thousands.Add(1, "tysiąc");
             thousands.Add(2, "tysiące");
@@ -447,7 +446,7 @@ namespace AKT3.Classes
 
             if (number == 0 && currency)
             {
-                return ("zero " + (currency ? "złotych" : "") + " i zero " + (currency ? "groszy" : ""));
+                return "zero złotych i zero groszy";
             }
 
             if (number < 0)
