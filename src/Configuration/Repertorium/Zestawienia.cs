@@ -301,7 +301,7 @@ namespace AKT3.Classes.Configuration.Repertorium
             long idDefPoborcaODKW, long idDefPoborcaOS, long idDefPoborcaPCC, long idDefPoborcaSD, long idDefPoborcaUG,
             bool tylkoKWwOS, bool odkw, bool giif, bool sortuj, bool sprawdz, bool jakWyzej, bool ostrzegaj,
             string folderXls, string szablonZestSdXls, string szablonZestPccXls, string szablonZestOsXls,
-            string szablnZestGrupPcc, string szablonZestGrupSd)
+            string szablonZestGrupPcc, string szablonZestGrupSd)
         {
             this.sd = sd;
             this.pcc = pcc;
@@ -326,7 +326,7 @@ namespace AKT3.Classes.Configuration.Repertorium
             this.szablonZestSdXls = szablonZestSdXls;
             this.szablonZestPccXls = szablonZestPccXls;
             this.szablonZestOsXls = szablonZestOsXls;
-            this.szablonZestGrupPcc = szablnZestGrupPcc;
+            this.szablonZestGrupPcc = szablonZestGrupPcc;
             this.szablonZestGrupSd = szablonZestGrupSd;
         }
         #endregion
