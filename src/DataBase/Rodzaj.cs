@@ -121,7 +121,6 @@ namespace AKT3.Classes.DataBase
         /// <returns>Zwraca wartoœæ true, gdy obiekty s¹ równe, w przeciwnym przypadku false</returns>
         public override bool Equals(object obj)
         {
-            if (obj == null) return false;
             if (!(obj is Rodzaj)) return false;
             if (Object.ReferenceEquals(this, obj)) return true;
 
